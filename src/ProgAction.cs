@@ -18,17 +18,17 @@ namespace Core.Model
             double lastProgress = 0.0;
             // The sum runs before Add and is fixed at creation, so each stage's offset is only the
             // rates of stages created earlier.
-            _callbacks.ForEach(i => lastProgress += i.rate);
+            _callbacks.ForEach(stage => lastProgress += stage.rate);
             _callbacks.Add((ProgCallback, rate));
 
             return ProgCallback;
 
-            void ProgCallback(double i)
+            void ProgCallback(double progress)
             {
                 var callbackRate = rate/ 100.0;
-                // With earlier rates 30, rate 50 and i = 40, this reports 30 + 20 = 50.
-                var lastCallbackRate = i * callbackRate;
-                var nextCallbackRate = lastProgress + lastCallbackRate;
+                // With earlier rates 30, rate 50 and progress = 40, this reports 30 + 20 = 50.
+                var stageProgress = progress * callbackRate;
+                var nextCallbackRate = lastProgress + stageProgress;
 
                 _outProgCallback.Invoke(nextCallbackRate);
             }
