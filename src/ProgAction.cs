@@ -28,9 +28,8 @@ namespace Core.Model
                 var callbackRate = rate/ 100.0;
                 // With earlier rates 30, rate 50 and progress = 40, this reports 30 + 20 = 50.
                 var stageProgress = progress * callbackRate;
-                var nextCallbackRate = lastProgress + stageProgress;
 
-                _outProgCallback.Invoke(nextCallbackRate);
+                _outProgCallback.Invoke(lastProgress + stageProgress);
             }
         }
     }
